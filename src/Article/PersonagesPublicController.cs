@@ -1,0 +1,43 @@
+using QuaviNia.XTime.Personage.Article.Public.Dtos;
+using Microsoft.AspNetCore.Mvc;
+using Volo.Abp;
+using Volo.Abp.Application.Dtos;
+
+namespace QuaviNia.XTime.Personage.Article
+{
+    /// <summary>
+    /// 人物文章 公开的控制器
+    /// </summary>
+    [Area("personage")]
+    [RemoteService(Name = "Personage")]
+    [Route("api/personage/public/personage-articles")]
+    public class PersonagesPublicController : PersonageController
+    {
+        /// <summary>
+        /// This shares its class name with the person public controller, but it lives in a
+        /// different namespace and serves a different route prefix, so the two do not collide.
+        /// </summary>
+        private IPersonageArticlesPublicAppService _personageArticlesPublicAppService;
+
+        public PersonagesPublicController(
+            IPersonageArticlesPublicAppService personageArticlesPublicAppService
+        )
+        {
+            _personageArticlesPublicAppService = personageArticlesPublicAppService;
+        }
+
+        /// <summary>
+        /// 获取分页数据
+        /// </summary>
+        /// <param name="input"></param>
+        /// <returns></returns>
+        [HttpGet]
+        [Route("page")]
+        public virtual async Task<PagedResultDto<PersonageArticlesPageResponseDto>> GetPageAsync(PersonageArticlesPageRequestDto input)
+        {
+            // There is no Authorize attribute, so article pages can be listed without any
+            // permission.
+            return await _personageArticlesPublicAppService.GetPageAsync(input).ConfigureAwait(false);
+        }
+    }
+}
