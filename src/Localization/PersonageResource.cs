@@ -1,0 +1,3 @@
+namespace QuaviNia.XTime.Personage.Localization;
+
+public class PersonageResource;
