@@ -1,4 +1,4 @@
-// Stand-in for Volo.Abp.AspNetCore.Mvc, which is not served here: only the members that the module calls.
+// Stand-in for Volo.Abp.AspNetCore.Mvc (not served here): the members that the module calls.
 using System.Reflection;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
@@ -34,13 +34,12 @@ public class AbpAspNetCoreMvcModule : AbpModule
 
 public static class AbpMvcBuilderExtensions
 {
-    public static IMvcBuilder AddApplicationPartIfNotExists(this IMvcBuilder mvcBuilder, Assembly assembly)
+    public static void AddApplicationPartIfNotExists(this IMvcBuilder mvcBuilder, Assembly assembly)
     {
         if (!mvcBuilder.PartManager.ApplicationParts.OfType<AssemblyPart>().Any(part => part.Assembly == assembly))
         {
             mvcBuilder.AddApplicationPart(assembly);
         }
-        return mvcBuilder;
     }
 }
 

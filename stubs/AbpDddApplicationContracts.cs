@@ -1,4 +1,4 @@
-// Stand-in for Volo.Abp.Ddd.Application.Contracts, which is not served here: the page DTOs.
+// Stand-in for Volo.Abp.Ddd.Application.Contracts (not served here): the page DTOs.
 namespace Volo.Abp.Application.Dtos;
 
 public class PagedResultRequestDto

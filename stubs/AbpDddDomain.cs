@@ -1,4 +1,4 @@
-// Stand-in for Volo.Abp.Ddd.Domain, which is not served here: the exception for an unknown id.
+// Stand-in for Volo.Abp.Ddd.Domain (not served here): the exception for an unknown id.
 namespace Volo.Abp.Domain.Entities;
 
 public class EntityNotFoundException(Type entityType, object id)

@@ -1,4 +1,4 @@
-// Stand-in for Volo.Abp.Localization, which is not served here: resources and their base resources.
+// Stand-in for Volo.Abp.Localization (not served here): resources and their base resources.
 namespace Volo.Abp.Localization;
 
 public class AbpLocalizationOptions
@@ -8,21 +8,15 @@ public class AbpLocalizationOptions
 
 public class LocalizationResourceDictionary : Dictionary<Type, LocalizationResource>
 {
-    public LocalizationResource Add<TResource>(string defaultCultureName) =>
-        this[typeof(TResource)] = new LocalizationResource(defaultCultureName);
+    public void Add<TResource>(string defaultCultureName) => this[typeof(TResource)] = new();
 
-    // Fails with KeyNotFoundException for a resource that was never added.
+    // Throws for a resource that was never added.
     public LocalizationResource Get<TResource>() => this[typeof(TResource)];
 }
 
-public class LocalizationResource(string defaultCultureName)
+public class LocalizationResource
 {
-    public string DefaultCultureName { get; } = defaultCultureName;
     public List<Type> BaseResourceTypes { get; } = [];
 
-    public LocalizationResource AddBaseTypes(params Type[] types)
-    {
-        BaseResourceTypes.AddRange(types);
-        return this;
-    }
+    public void AddBaseTypes(params Type[] types) => BaseResourceTypes.AddRange(types);
 }

@@ -1,4 +1,4 @@
-// Stand-in for Volo.Abp.UI, which is not served here: the marker class of its localization resource.
+// Stand-in for Volo.Abp.UI (not served here): its localization resource.
 namespace Localization.Resources.AbpUi;
 
 public class AbpUiResource;

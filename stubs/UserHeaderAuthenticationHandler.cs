@@ -1,5 +1,5 @@
 // Stand-in for the sign-in service, which is not rebuilt: the X-User header names the user, and the
-// configuration section Users:<name> lists the permissions that user holds. Anyone else stays anonymous.
+// configuration section Users:<name> lists the permissions that user holds; anyone else is anonymous.
 using System.Security.Claims;
 using System.Text.Encodings.Web;
 using Microsoft.AspNetCore.Authentication;
@@ -18,16 +18,10 @@ public class UserHeaderAuthenticationHandler(
 
     protected override Task<AuthenticateResult> HandleAuthenticateAsync()
     {
-        var name = Request.Headers[SchemeName].ToString();
-        var permissions = configuration.GetSection("Users:" + name);
-        if (name == "" || !permissions.Exists())
-        {
-            return Task.FromResult(AuthenticateResult.NoResult());
-        }
-        var claims = permissions.GetChildren()
-            .Select(permission => new Claim(PermissionPolicyProvider.PermissionClaimType, permission.Value))
-            .Append(new Claim(ClaimTypes.Name, name));
-        var principal = new ClaimsPrincipal(new ClaimsIdentity(claims, SchemeName));
-        return Task.FromResult(AuthenticateResult.Success(new AuthenticationTicket(principal, SchemeName)));
+        var permissions = configuration.GetSection("Users:" + Request.Headers[SchemeName]);
+        var claims = permissions.GetChildren().Select(permission => new Claim(PermissionPolicyProvider.PermissionClaimType, permission.Value));
+        return Task.FromResult(permissions.Exists()
+            ? AuthenticateResult.Success(new AuthenticationTicket(new ClaimsPrincipal(new ClaimsIdentity(claims, SchemeName)), SchemeName))
+            : AuthenticateResult.NoResult());
     }
 }
