@@ -11,15 +11,11 @@ namespace QuaviNia.XTime.Personage.Article
     [Area("personage")]
     [RemoteService(Name = "Personage")]
     [Route("api/personage/public/personage-articles")]
-    public class PersonagesPublicController : PersonageController
+    public class PersonageArticlesPublicController : PersonageController
     {
-        /// <summary>
-        /// This shares its class name with the person public controller, but it lives in a
-        /// different namespace and serves a different route prefix, so the two do not collide.
-        /// </summary>
         private IPersonageArticlesPublicAppService _personageArticlesPublicAppService;
 
-        public PersonagesPublicController(
+        public PersonageArticlesPublicController(
             IPersonageArticlesPublicAppService personageArticlesPublicAppService
         )
         {
